@@ -1,0 +1,9 @@
+namespace PlayDesignerData
+{
+    public enum ActiveMountEnum
+    {
+        In_Ground,
+        Surface_Mount,
+        None
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows;
+using PlayDesignerData.UI;
+
+namespace PlayDesignerData.COLOR
+{
+    public class ColorSetting : ColorableItem
+    {
+        public string ColorName { get; set; }
+    }
+}

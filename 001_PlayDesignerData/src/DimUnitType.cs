@@ -1,0 +1,9 @@
+namespace PlayDesignerData
+{
+    public enum DimUnitType
+    {
+        English,
+
+        Metric
+    }
+}

@@ -1,0 +1,10 @@
+namespace PlayDesignerData
+{
+    public enum LineTypeEnum
+    {
+        Button,
+        Hyperlink,
+        Image,
+        PlainText
+    }
+}

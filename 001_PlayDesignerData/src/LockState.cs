@@ -1,0 +1,8 @@
+namespace PlayDesignerData
+{
+    public enum LockState
+    {
+        LOCKED,
+        UNLOCKED
+    }
+}

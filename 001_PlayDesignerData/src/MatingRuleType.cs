@@ -1,0 +1,11 @@
+namespace PlayDesignerData
+{
+    public enum MatingRuleType
+    {
+        OffsetPlus,
+        OffsetMinus,
+        OffsetPlusMinus,
+        FixedHeight
+    }
+
+}

@@ -1,0 +1,10 @@
+namespace PlayDesignerData
+{
+    public enum OutputType
+    {
+        SITEPLAN,
+        TOPVIEW,
+        TOPVIEWFOOTINGS,
+        SITEPLANFOOTINGS
+    }
+}

@@ -1,0 +1,41 @@
+namespace PlayDesignerData.ROTO
+{
+    public class TwisterDataClass
+    {
+        private string _Filename = string.Empty;
+        public string Filename
+        {
+            get { return _Filename; }
+            set { _Filename = value; }
+        }
+        private string _Name = string.Empty;
+        public string Name
+        {
+            get { return _Name; }
+            set { _Name = value; }
+        }
+        private string _Prefix = string.Empty;
+        public string Prefix
+        {
+            get { return _Prefix; }
+            set { _Prefix = value; }
+        }
+        private string _ColorValue = string.Empty;
+        public string ColorValue
+        {
+            get { return _ColorValue; }
+            set { _ColorValue = value; }
+        }
+        public object Tag { get; set; }
+        
+        public TwisterDataClass() { }
+
+        public TwisterDataClass(string filename, string name, string prefix, object tag)        
+        {
+            Filename = filename;
+            Name = name;            
+            Prefix = prefix;
+            Tag = tag;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PlayDesignerData
+{
+    public enum TitlePageVisibility
+    {
+        Visible,
+        Hidden,
+        Collapsed
+    }
+}

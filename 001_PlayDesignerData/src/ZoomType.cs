@@ -1,0 +1,8 @@
+namespace PlayDesignerData
+{
+    public enum ZoomType
+    {
+        Extents,
+        PrintArea
+    }
+}
