@@ -88,6 +88,7 @@ namespace PlayDesignerData
         public void Clear()
         {
             this.ComponentData = string.Empty;
+            this.FreightData = string.Empty;
             this.FillerData = string.Empty;
             this.ColorData = string.Empty;
             this.MateTypeRules = string.Empty;

@@ -1,5 +1,4 @@
 using System.Windows;
-using PlayDesignerData.UI;
 
 namespace PlayDesignerData.COLOR
 {
