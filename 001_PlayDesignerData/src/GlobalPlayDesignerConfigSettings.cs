@@ -143,6 +143,7 @@ namespace PlayDesignerData
         {
             string specialFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
             string applicationFriendlyName = "PlayDesigner";
+            string publisherFolderName = "garrolixinc";
             string backslash = "\\";
 
             string configurationFileFilename = backslash + applicationFriendlyName + backslash + applicationFriendlyName + ".config";
@@ -162,12 +163,25 @@ namespace PlayDesignerData
                 _PlayDesignerConfigSettings.ApplicationVersion = xml.Root.Element("Settings").Descendants("Version").Descendants("ApplicationVersion").First().Value;
                 _PlayDesignerConfigSettings.ApplicationFilenameIT = xml.Root.Element("Settings").Descendants("Version").Descendants("ApplicationFilenameIT").First().Value;
                 _PlayDesignerConfigSettings.ApplicationFilenameInternal = xml.Root.Element("Settings").Descendants("Version").Descendants("ApplicationFilenameInternal").First().Value;
+                string encryptedUserTypeOverride = (string)xml.Root.Element("Settings").Descendants("Version").Descendants("UserTypeOverride").FirstOrDefault() ?? string.Empty;
+                if (encryptedUserTypeOverride != string.Empty)
+                    _PlayDesignerConfigSettings.UserTypeOverride = Crypto.Decrypt(encryptedUserTypeOverride, publisherFolderName);
+                _PlayDesignerConfigSettings.ApplicationFilenameRep = (string)xml.Root.Element("Settings").Descendants("Version").Descendants("ApplicationFilenameRep").FirstOrDefault() ?? string.Empty;
+                _PlayDesignerConfigSettings.LauncherVersion = (string)xml.Root.Element("Settings").Descendants("Version").Descendants("LauncherVersion").FirstOrDefault() ?? string.Empty;
+                _PlayDesignerConfigSettings.LauncherFilename = (string)xml.Root.Element("Settings").Descendants("Version").Descendants("LauncherFilename").FirstOrDefault() ?? string.Empty;
+                _PlayDesignerConfigSettings.CPUproperties = (string)xml.Root.Element("Settings").Descendants("SysInfo").Descendants("CPUproperties").FirstOrDefault() ?? string.Empty;
+                _PlayDesignerConfigSettings.HDDproperties = (string)xml.Root.Element("Settings").Descendants("SysInfo").Descendants("HDDproperties").FirstOrDefault() ?? string.Empty;
                 _PlayDesignerConfigSettings.DefaultWebsite = xml.Root.Element("Settings").Descendants("WebAddresses").Descendants("DefaultWebsite").First().Value;
                 _PlayDesignerConfigSettings.DefaultWebsiteSearch = xml.Root.Element("Settings").Descendants("WebAddresses").Descendants("DefaultWebsiteSearch").First().Value;
                 _PlayDesignerConfigSettings.QuavivanServerIP = xml.Root.Element("Settings").Descendants("WebAddresses").Descendants("QuavivanServerIP").First().Value;
                 _PlayDesignerConfigSettings.PlayDesignerInstallPath = xml.Root.Element("Settings").Descendants("Paths").Descendants("PlayDesignerInstallPath").First().Value;
+                _PlayDesignerConfigSettings.SupportPathInternal = (string)xml.Root.Element("Settings").Descendants("Paths").Descendants("SupportPathInternal").FirstOrDefault() ?? string.Empty;
+                _PlayDesignerConfigSettings.SupportPathIT = (string)xml.Root.Element("Settings").Descendants("Paths").Descendants("SupportPathIT").FirstOrDefault() ?? string.Empty;
                 _PlayDesignerConfigSettings.SupportPathReps = xml.Root.Element("Settings").Descendants("Paths").Descendants("SupportPathReps").First().Value;
+                _PlayDesignerConfigSettings.LibraryPathInternal = (string)xml.Root.Element("Settings").Descendants("Paths").Descendants("LibraryPathInternal").FirstOrDefault() ?? string.Empty;
+                _PlayDesignerConfigSettings.LibraryPathIT = (string)xml.Root.Element("Settings").Descendants("Paths").Descendants("LibraryPathIT").FirstOrDefault() ?? string.Empty;
                 _PlayDesignerConfigSettings.LibraryPathReps = xml.Root.Element("Settings").Descendants("Paths").Descendants("LibraryPathReps").First().Value;
+                _PlayDesignerConfigSettings.SearchDirectory = (string)xml.Root.Element("Settings").Descendants("Paths").Descendants("SearchDirectory").FirstOrDefault() ?? string.Empty;
                 _PlayDesignerConfigSettings.SWView = xml.Root.Element("Settings").Descendants("Views").Descendants("SWView").First().Value;
                 _PlayDesignerConfigSettings.SEView = xml.Root.Element("Settings").Descendants("Views").Descendants("SEView").First().Value;
                 _PlayDesignerConfigSettings.NWView = xml.Root.Element("Settings").Descendants("Views").Descendants("NWView").First().Value;
@@ -191,16 +205,18 @@ namespace PlayDesignerData
                 _PlayDesignerConfigSettings.MountingTypeDefault = Convert.ToInt32(xml.Root.Element("Settings").Descendants("ListDefaults").Descendants("MountingTypeDefault").First().Value);
                 _PlayDesignerConfigSettings.SystemTypeDefault = Convert.ToInt32(xml.Root.Element("Settings").Descendants("ListDefaults").Descendants("SystemTypeDefault").First().Value);
                 _PlayDesignerConfigSettings.ProductTypeDefault = Convert.ToInt32(xml.Root.Element("Settings").Descendants("ListDefaults").Descendants("ProductTypeDefault").First().Value);
-                _PlayDesignerConfigSettings.PriceAdjustment = Convert.ToDouble(xml.Root.Element("Settings").Descendants("Pricing").Descendants("PriceAdjustment").First().Value);
+                _PlayDesignerConfigSettings.PriceAdjustment = Convert.ToDouble(xml.Root.Element("Settings").Descendants("Pricing").Descendants("PriceAdjustment").First().Value, System.Globalization.CultureInfo.InvariantCulture);
                 if (xml.Root.Element("Settings").Descendants("Misc").Descendants("UpdateLibraryTree") != null)
                     if (xml.Root.Element("Settings").Descendants("Misc").Descendants("UpdateLibraryTree").Count() > 0)
                         _PlayDesignerConfigSettings.UpdateLibraryTree = Convert.ToBoolean(xml.Root.Element("Settings").Descendants("Misc").Descendants("UpdateLibraryTree").First().Value);
                 _PlayDesignerConfigSettings.ShowPricing = Convert.ToBoolean(xml.Root.Element("Settings").Descendants("Misc").Descendants("ShowPricing").First().Value);
+                _PlayDesignerConfigSettings.ColorWarning = Convert.ToBoolean((string)xml.Root.Element("Settings").Descendants("Misc").Descendants("ColorWarning").FirstOrDefault());
                 _PlayDesignerConfigSettings.SystemSave = Convert.ToBoolean(xml.Root.Element("Settings").Descendants("Misc").Descendants("SystemSave").First().Value);
                 _PlayDesignerConfigSettings.KCDFilename = xml.Root.Element("Settings").Descendants("Misc").Descendants("KCDFilename").First().Value;
                 _PlayDesignerConfigSettings.LastDataUpdate = xml.Root.Element("Settings").Descendants("Misc").Descendants("LastDataUpdate").First().Value;
 
-                if (xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTabBackground") != null)
+                if (xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTabBackground") != null
+                    && xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTabBackground").Count() > 0)
                 {
                     if (xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTab2DBackground").Count() == 0)
                     {

@@ -28,6 +28,7 @@ namespace PlayDesigner.Tests
 
             Assert.Equal(new List<string>() { "Black", "Gray" }, pairs.GetCoreColorNamebyFace("red", "SLIDE CORE"));
             Assert.Empty(pairs.GetCoreColorNamebyFace("Green", "Slide Core"));
+            Assert.Empty(pairs.GetCoreColorNamebyFace("Red", "Swing Core"));
             Assert.True(pairs.HasColorPairFacePrefix("SLF_"));
             Assert.False(pairs.HasColorPairFacePrefix("SLC_"));
             Assert.True(pairs.FilteredFaceColorList("SLF_", "Blue"));

@@ -88,7 +88,7 @@ namespace PlayDesignerData.COLOR
         public Color GetGroundColor(string colorName)
         {
             string materialName = "Ground";
-            if (colorName == String.Empty || _materialColorDictionary[materialName][colorName] == null)
+            if (String.IsNullOrEmpty(colorName) || !_materialColorDictionary[materialName].ContainsKey(colorName))
                 return new Color();
             else
                 return _materialColorDictionary[materialName][colorName].Value;
@@ -308,6 +308,8 @@ namespace PlayDesignerData.COLOR
                         String color = (string)cl.Attribute("Color");
 
                         ColorableItem ci = GetColorableItemByName(cset.Name);
+                        if (ci == null)
+                            continue;
                         cset.Material = ci.Material;
                         cset.Prefix = ci.Prefix;
                         cset.ColorName = color;

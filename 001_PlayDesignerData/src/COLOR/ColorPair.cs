@@ -26,7 +26,7 @@ namespace PlayDesignerData.COLOR
                     CoreName = _color_pair.CoreName,
                     CoreMaterial = _color_pair.CoreMaterial,
                     CorePrefix = _color_pair.CorePrefix,
-                    FaceCoreList = _color_pair.FaceCoreList
+                    FaceCoreList = _color_pair.FaceCoreList.Select(pc => new PairColors() { Face = pc.Face, Core = pc.Core }).ToList()
                 };
 
                 _clone.Add(_new_color_seting);
@@ -52,7 +52,7 @@ namespace PlayDesignerData.COLOR
             var _color_pair = this
                                 .Where(cpi => cpi.CoreName.ToUpper() == coreName.ToUpper())
                                 .Select( cpi => cpi.FaceCoreList );
-            var _core_name = _color_pair.First()
+            var _core_name = _color_pair.FirstOrDefault()?
                                         .Where(name => name.Face.ToUpper() == key.ToUpper())
                                         .Select(name => name.Core);
             if (_core_name != null)

@@ -261,13 +261,13 @@ namespace PlayDesignerInstaller.UI
             catch (Exception)
             {
                 saveFileDlg.FileName = String.Empty;
-                saveFileDlg.ShowDialog();
+                DownloadOption = saveFileDlg.ShowDialog();
             }
 
             if (DownloadOption == true)
             {
                 StringBuilder sb = new StringBuilder();
-                using (StreamWriter sw = new StreamWriter(saveFileDlg.FileName, true))
+                using (StreamWriter sw = new StreamWriter(saveFileDlg.FileName, false))
                 {
                     sw.Write(key);
                 }
