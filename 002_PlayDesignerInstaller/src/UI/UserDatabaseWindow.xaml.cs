@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -66,7 +65,6 @@ namespace PlayDesignerInstaller.UI
             sv.CanContentScroll = true;
             sv.Height = 600;
             sv.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
-            sv.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
             sv.Visibility = Visibility.Visible;
 
             int thickness = 0;
@@ -77,7 +75,7 @@ namespace PlayDesignerInstaller.UI
             {
                 StackPanel sp = new StackPanel();
                 sp.Orientation = Orientation.Horizontal;
-                FontWeight med = FontWeights.Bold;
+                FontWeight bold = FontWeights.Bold;
 
                 sp.Children.Add(new TextBox() {
                         Tag = "1",
@@ -95,8 +93,8 @@ namespace PlayDesignerInstaller.UI
                 sp.Children.Add(new TextBox() {
                         Tag = "2",
                         Width = CompanyName_Header.Width,
-                        Text = u.Value.Company_Name.ToString(),
-                        FontWeight = med,
+                        Text = u.Value.Company_Name,
+                        FontWeight = bold,
                         IsReadOnly = true,
                         HorizontalContentAlignment = HorizontalAlignment.Left,
                         Margin = new Thickness(5, 0, 0, 0),
@@ -231,17 +229,17 @@ namespace PlayDesignerInstaller.UI
         private void ExportUsers_Click(object sender, RoutedEventArgs e)
         {
             string d_title = "PlayDesigner_Users";
-            string key = String.Empty;
-            string delim = String.Format("\t");
+            string tsvText = String.Empty;
+            string delim = "\t";
 
             foreach (StackPanel sp in _DataStack.Children)
             {
                 foreach (TextBox tb in sp.Children)
                 {
                     if (tb.Tag.ToString() != "EOR")
-                        key = key + tb.Text.ToString() + delim;
+                        tsvText = tsvText + tb.Text + delim;
                     else
-                        key = key + tb.Text.ToString() + Environment.NewLine;
+                        tsvText = tsvText + tb.Text + Environment.NewLine;
                 }
             }
 
@@ -266,10 +264,9 @@ namespace PlayDesignerInstaller.UI
 
             if (DownloadOption == true)
             {
-                StringBuilder sb = new StringBuilder();
                 using (StreamWriter sw = new StreamWriter(saveFileDlg.FileName, false))
                 {
-                    sw.Write(key);
+                    sw.Write(tsvText);
                 }
             }
         }
@@ -281,8 +278,8 @@ namespace PlayDesignerInstaller.UI
             {
                 if (uiE is StackPanel)
                 {
-                    UIElementCollection tb_foo = (uiE as StackPanel).Children;
-                    foreach (UIElement u_child in tb_foo)
+                    UIElementCollection rowChildren = (uiE as StackPanel).Children;
+                    foreach (UIElement u_child in rowChildren)
                     {
                         if(u_child as TextBox!=null)
                         {
@@ -313,8 +310,8 @@ namespace PlayDesignerInstaller.UI
             {
                 if (uiE is StackPanel)
                 {
-                    UIElementCollection tb_foo = (uiE as StackPanel).Children;
-                    foreach (UIElement u_child in tb_foo)
+                    UIElementCollection rowChildren = (uiE as StackPanel).Children;
+                    foreach (UIElement u_child in rowChildren)
                     {
                         if (u_child as TextBox != null)
                         {
