@@ -78,7 +78,7 @@ namespace PlayDesignerData.COLOR
             get { return _colorPairList; }
         }
         #endregion
-        #region | Restricted Contstructor |
+        #region | Restricted Constructor |
         private ColorManager()
         {
         }
@@ -319,7 +319,7 @@ namespace PlayDesignerData.COLOR
                         _colorSchemeDictionary.Add(cs.Name, cs);
                     else
                         MessageBox.Show(String.Format("There is already a color scheme named {0} in your Color Scheme Dictionary. Duplicate color schemes will not be loaded. Please contact PlayDesigner support for an updated ColorData.xml file.", cs.Name));
-                    if (!foundDefault && tl.Attribute("Default") != null && tl.Attribute("Default").Value.ToString().ToUpper() == "TRUE")
+                    if (!foundDefault && tl.Attribute("Default") != null && tl.Attribute("Default").Value.ToUpper() == "TRUE")
                     {
                         _defaultColorScheme = cs;
                         foundDefault = true;
@@ -398,7 +398,7 @@ namespace PlayDesignerData.COLOR
                 #endregion
 
                 #region | Determine if the Scheme is the default color scheme |
-                if (tl.Attribute("Default") != null && tl.Attribute("Default").Value.ToString().ToUpper() == "TRUE")
+                if (tl.Attribute("Default") != null && tl.Attribute("Default").Value.ToUpper() == "TRUE")
                 {
                     _defaultColorScheme = cs;
                 }
@@ -550,11 +550,10 @@ namespace PlayDesignerData.COLOR
                     rb.ToolTip = v.Key;
                     rb.Tag = "Ground_";
 
-                    if (!SolidColorsOnly && v.Value.Value == Color.FromRgb(0, 0, (byte)1.0))
+                    if (!SolidColorsOnly && v.Value.Value == Color.FromRgb(0, 0, 1))
                     {
                         var rootImagePath = paths.RepPath;
-                        var PPF = "PlayDesigner";
-                        var path2 = String.Format("IMAGES\\{1}", PPF, GetGroundTexture(v.Key));
+                        var path2 = String.Format("IMAGES\\{0}", GetGroundTexture(v.Key));
                         var ImagePath = rootImagePath + path2;
 
                         if (UserType.ToUpper() == "ADMINISTRATOR")
@@ -581,7 +580,7 @@ namespace PlayDesignerData.COLOR
                     else
                         rb.Background = new SolidColorBrush(v.Value.Value);
 
-                    if ((SolidColorsOnly && v.Value.Value != System.Windows.Media.Color.FromRgb(0, 0, (byte)1.0)) || SolidColorsOnly == false)
+                    if ((SolidColorsOnly && v.Value.Value != Color.FromRgb(0, 0, 1)) || SolidColorsOnly == false)
                         wp.Children.Add(rb);
                 }
 
@@ -603,11 +602,10 @@ namespace PlayDesignerData.COLOR
                 {
                     RadioButton rb = new RadioButton { Width = 40, Height = 40, BorderThickness = new Thickness(1), BorderBrush = Brushes.Gray, ToolTip = v.Key, Tag = "Ground_" };
 
-                    if (!SolidColorsOnly && v.Value.Value == Color.FromRgb(0, 0, (byte)1.0))
+                    if (!SolidColorsOnly && v.Value.Value == Color.FromRgb(0, 0, 1))
                     {
                         var rootImagePath = paths.RepPath;
-                        var PPF = "PlayDesigner";
-                        var path2 = String.Format("IMAGES\\{1}", PPF, GetGroundTexture(v.Key));
+                        var path2 = String.Format("IMAGES\\{0}", GetGroundTexture(v.Key));
                         var ImagePath = rootImagePath + path2;
 
                         if (UserType.ToUpper() == "ADMINISTRATOR")
@@ -634,7 +632,7 @@ namespace PlayDesignerData.COLOR
                     else
                         rb.Background = new SolidColorBrush(v.Value.Value);
 
-                    if ((SolidColorsOnly && v.Value.Value != System.Windows.Media.Color.FromRgb(0, 0, (byte)1.0)) || SolidColorsOnly == false)
+                    if ((SolidColorsOnly && v.Value.Value != Color.FromRgb(0, 0, 1)) || SolidColorsOnly == false)
                         retList.Add(rb);
                 }
                 return retList;
