@@ -17,7 +17,7 @@ namespace PlayDesignerData.COLOR
             
             foreach (ColorPairSetting _color_pair in this)
             {
-                ColorPairSetting _new_color_seting = new ColorPairSetting()
+                ColorPairSetting _new_color_pair = new ColorPairSetting()
                 {
                     Name = _color_pair.Name,
                     FaceName = _color_pair.FaceName,
@@ -29,7 +29,7 @@ namespace PlayDesignerData.COLOR
                     FaceCoreList = _color_pair.FaceCoreList.Select(pc => new PairColors() { Face = pc.Face, Core = pc.Core }).ToList()
                 };
 
-                _clone.Add(_new_color_seting);
+                _clone.Add(_new_color_pair);
             }
 
             return _clone;
@@ -45,20 +45,20 @@ namespace PlayDesignerData.COLOR
             return false;
         }
 
-        public List<string> GetCoreColorNamebyFace(string key, string coreName)
+        public List<string> GetCoreColorNamebyFace(string faceColor, string coreName)
         {
-            List<string> _core_color_name = new List<string>();
+            List<string> _core_color_names = new List<string>();
 
-            var _color_pair = this
+            var _face_core_lists = this
                                 .Where(cpi => cpi.CoreName.ToUpper() == coreName.ToUpper())
                                 .Select( cpi => cpi.FaceCoreList );
-            var _core_name = _color_pair.FirstOrDefault()?
-                                        .Where(name => name.Face.ToUpper() == key.ToUpper())
+            var _core_names = _face_core_lists.FirstOrDefault()?
+                                        .Where(name => name.Face.ToUpper() == faceColor.ToUpper())
                                         .Select(name => name.Core);
-            if (_core_name != null)
-                _core_color_name = _core_name.ToList();
+            if (_core_names != null)
+                _core_color_names = _core_names.ToList();
 
-            return _core_color_name;
+            return _core_color_names;
         }
 
         public bool FilteredFaceColorList(string facePrefix, string faceColorName)
@@ -84,12 +84,12 @@ namespace PlayDesignerData.COLOR
         {
             string _core_name = string.Empty;
 
-            var _color_setting = this
+            var _core_names = this
                                 .Where(cpi => cpi.FacePrefix.ToUpper() == facePrefix.ToUpper())
                                 .Select(cpi => cpi.CoreName);
 
-            if (_color_setting.FirstOrDefault() != null)
-                _core_name = _color_setting.First();
+            if (_core_names.FirstOrDefault() != null)
+                _core_name = _core_names.First();
 
             return _core_name;
 
@@ -110,16 +110,16 @@ namespace PlayDesignerData.COLOR
 
         public string LookupCoreMaterialFromFacePrefix(string facePrefix)
         {
-            string _core_name = string.Empty;
+            string _core_material = string.Empty;
 
-            var _color_setting = this
+            var _core_materials = this
                                 .Where(cpi => cpi.FacePrefix.ToUpper() == facePrefix.ToUpper())
                                 .Select(cpi => cpi.CoreMaterial);
 
-            if (_color_setting.FirstOrDefault() != null)
-                _core_name = _color_setting.First();
+            if (_core_materials.FirstOrDefault() != null)
+                _core_material = _core_materials.First();
 
-            return _core_name;
+            return _core_material;
 
         }
 

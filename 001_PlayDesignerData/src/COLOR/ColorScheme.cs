@@ -28,9 +28,7 @@ namespace PlayDesignerData.COLOR
                 {
                     if (_cs.Prefix == prefix)
                     {
-                        Color _color = ColorManager.Instance.GetColorFromColorName(_cs.Prefix, _cs.ColorName);
-                        SolidColorBrush _brush = new SolidColorBrush(_color);
-                        return _brush;
+                        return new SolidColorBrush(ColorManager.Instance.GetColorFromColorName(_cs.Prefix, _cs.ColorName));
                     }
                 }
             }
@@ -79,7 +77,7 @@ namespace PlayDesignerData.COLOR
             _clone.Name = System.Guid.NewGuid().ToString();
             foreach (ColorSetting _color_setting in this)
             {
-                ColorSetting _new_color_seting = new ColorSetting() 
+                ColorSetting _new_color_setting = new ColorSetting() 
                 {
                     Name = _color_setting.Name, 
                     Prefix = _color_setting.Prefix, 
@@ -87,7 +85,7 @@ namespace PlayDesignerData.COLOR
                     ColorName = _color_setting.ColorName
                 };
                 
-                _clone.Add(_new_color_seting);
+                _clone.Add(_new_color_setting);
             }
 
             return _clone;
