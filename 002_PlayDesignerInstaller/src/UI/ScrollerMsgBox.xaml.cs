@@ -106,14 +106,14 @@ namespace PlayDesignerInstaller.UI
             this.ScrollerTopStack.Visibility = System.Windows.Visibility.Collapsed;
             this.ScrollerMsgBoxStack.Visibility = System.Windows.Visibility.Visible;
 
-            int n = stack.Children.Count;
-            UIElement[] y = new UIElement[n];
-            stack.Children.CopyTo(y, 0);
+            int stackcount = stack.Children.Count;
+            UIElement[] stackholder = new UIElement[stackcount];
+            stack.Children.CopyTo(stackholder, 0);
             stack.Children.Clear();
 
-            foreach (var m in y)
+            foreach (var item in stackholder)
             {
-                this.ScrollerMsgBoxStack.Children.Add(m);
+                this.ScrollerMsgBoxStack.Children.Add(item);
             }
 
             this.Title = title;
