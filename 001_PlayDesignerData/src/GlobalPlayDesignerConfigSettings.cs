@@ -220,7 +220,7 @@ namespace PlayDesignerData
                 {
                     if (xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTab2DBackground").Count() == 0)
                     {
-                        string[] DesignTab2DBackgroundString = xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTabBackground").First().Value.ToString().Split(',');
+                        string[] DesignTab2DBackgroundString = xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTabBackground").First().Value.Split(',');
                         int A = Convert.ToInt32(DesignTab2DBackgroundString[0]);
                         int R = Convert.ToInt32(DesignTab2DBackgroundString[1]);
                         int G = Convert.ToInt32(DesignTab2DBackgroundString[2]);
@@ -233,7 +233,7 @@ namespace PlayDesignerData
                 {
                     if (xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTab2DBackground").Count() > 0)
                     {
-                        string[] DesignTab2DBackgroundString = xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTab2DBackground").First().Value.ToString().Split(',');
+                        string[] DesignTab2DBackgroundString = xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTab2DBackground").First().Value.Split(',');
                         int A = Convert.ToInt32(DesignTab2DBackgroundString[0]);
                         int R = Convert.ToInt32(DesignTab2DBackgroundString[1]);
                         int G = Convert.ToInt32(DesignTab2DBackgroundString[2]);
@@ -246,7 +246,7 @@ namespace PlayDesignerData
                 {
                     if (xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTab3DBackground").Count() > 0)
                     {
-                        string[] DesignTab3DBackgroundString = xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTab3DBackground").First().Value.ToString().Split(',');
+                        string[] DesignTab3DBackgroundString = xml.Root.Element("Settings").Descendants("UI").Descendants("DesignTab3DBackground").First().Value.Split(',');
                         int A = Convert.ToInt32(DesignTab3DBackgroundString[0]);
                         int R = Convert.ToInt32(DesignTab3DBackgroundString[1]);
                         int G = Convert.ToInt32(DesignTab3DBackgroundString[2]);
@@ -258,7 +258,7 @@ namespace PlayDesignerData
                 if (xml.Root.Element("Settings").Descendants("UI").Descendants("MainMenuBarColor") != null
                     && xml.Root.Element("Settings").Descendants("UI").Descendants("MainMenuBarColor").Count() > 0)
                 {
-                    string[] MainMenuBarColorString = xml.Root.Element("Settings").Descendants("UI").Descendants("MainMenuBarColor").First().Value.ToString().Split(',');
+                    string[] MainMenuBarColorString = xml.Root.Element("Settings").Descendants("UI").Descendants("MainMenuBarColor").First().Value.Split(',');
                     int A = Convert.ToInt32(MainMenuBarColorString[0]);
                     int R = Convert.ToInt32(MainMenuBarColorString[1]);
                     int G = Convert.ToInt32(MainMenuBarColorString[2]);
